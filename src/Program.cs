@@ -35,7 +35,7 @@ namespace Fiscalizador_VE
                 MessageBox.Show("Ya hay una instancia de la aplicación en ejecución.", "Error");
                 return;
             }
-            Application.Run(new FrmSession());
+            Application.Run(new FrmSession { tipo_ws = Properties.Settings.Default.tipo_ws });
 			Application.Exit ();
 			Application.ExitThread ();
         }

@@ -416,7 +416,6 @@ namespace Fiscalizador_VE
             this.toolStripButton1.Name = "toolStripButton1";
             this.toolStripButton1.Size = new System.Drawing.Size(28, 28);
             this.toolStripButton1.Text = "Logo Gráfico";
-            this.toolStripButton1.Visible = false;
             this.toolStripButton1.Click += new System.EventHandler(this.toolStripButton1_Click_1);
             // 
             // pnPagina
@@ -470,6 +469,7 @@ namespace Fiscalizador_VE
             this.ShowInTaskbar = false;
             this.Text = "Tally Page";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmMain_FormClosing_1);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmMain_FormClosing);
             this.Load += new System.EventHandler(this.frmMain_Load);
             this.ToolStrip.ResumeLayout(false);
             this.ToolStrip.PerformLayout();

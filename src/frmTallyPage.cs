@@ -185,6 +185,8 @@ namespace Fiscalizador_VE
             // Necesario para admitir el Diseñador de Windows Forms
             //
             InitializeComponent();
+            for (int i = 0; i < 16; i++)
+                MenuCom.MenuItems.Add(mnuCom[i] = new MenuItem("COM" + (i + 1), menuCom_Click));
         }
 
         string Plantilla;

@@ -165,7 +165,7 @@ namespace Fiscalizador_VE.Formularios.Fiscalizador
             //validamos que hayan campos sin llenar para evitar nulos
             sumValid += ValidarCampo(tbxRifCliente, true, 10, Operators.Equal);
             sumValid += ValidarCampo(tbxRegisteredMachineNumber, true, 10, Operators.Equal) +
-                ValidarCampo(tbxTaxPrecinctNumber, true, 10, Operators.RegisteredMachineNumber);
+                ValidarCampo(tbxRegisteredMachineNumber, true, 10, Operators.RegisteredMachineNumber);
             sumValid += ValidarCampo(tbxFirmwareVersionFiscalMachine, true, 6, Operators.MinorEqual);
             sumValid += ValidarCampo(tbxTaxPrecinctNumber, true, 7, Operators.MinorEqual) +
                         ValidarCampo(tbxTaxPrecinctNumber, true, 7, Operators.Empty);//Tamaño de 7 y no vacio
@@ -1374,7 +1374,6 @@ namespace Fiscalizador_VE.Formularios.Fiscalizador
             // 
             // errorProvider1
             // 
-            this.errorProvider1.BlinkRate = 0;
             this.errorProvider1.BlinkStyle = System.Windows.Forms.ErrorBlinkStyle.NeverBlink;
             this.errorProvider1.ContainerControl = this;
             // 

@@ -51,7 +51,8 @@ namespace Fiscalizador_VE.Tests
 
         /// <summary>
         /// Runs the action; each window that it opens meanwhile goes to the handler (which acts as
-        /// the user would and closes it), and each message box is closed. Returns the texts of
+        /// the user would and closes it, outside the timer so that its own message boxes close
+        /// too), and each message box is closed. Returns the texts of
         /// the message boxes and the type names of the other windows, in order.
         /// </summary>
         public static List<string> ConDialogos(Action accion, Action<Form> manejar = null)
@@ -67,7 +68,7 @@ namespace Fiscalizador_VE.Tests
                     FieldInfo texto = f.GetType().GetField("msgbox_text", Todo);
                     vistos.Add(texto != null ? (string)texto.GetValue(f) : f.GetType().Name);
                     if (texto != null || manejar == null) f.Close();
-                    else manejar(f);
+                    else f.BeginInvoke(new Action(() => manejar(f)));
                 }
             };
             reloj.Start();

@@ -89,6 +89,14 @@ namespace Fiscalizador_VE.Tests
                 Assert.Equal(original.Skip(5).Select(l => l.Substring(0, l.LastIndexOf(','))), copia.Skip(5).Select(l => l.Substring(0, l.LastIndexOf(','))));
                 File.Delete(guardado);
             }
+
+            string danado = Path.GetTempFileName();
+            File.WriteAllText(danado, "otra cosa");
+            Assert.Equal(new[] { "El archivo de datos está dañado" }, Ayuda.ConDialogos(() => Ayuda.Llamar(tally, "CargarArchivo", danado, true, 0)));
+            Esperar(tally);
+            Assert.Equal("80", Ayuda.Campo<string>(tally, "sPaginaAncho"));
+            Assert.Equal("CARTA", Ayuda.Campo<string>(tally, "sPaginaTipo"));
+            File.Delete(danado);
         }
 
         [Fact]
@@ -141,6 +149,7 @@ namespace Fiscalizador_VE.Tests
             c[3].Width += 10 * Ayuda.Campo<int>(tally, "iEscalaX");
             Ayuda.Llamar(tally, "ajustar_botones", c[3]);
             List<string> enviada = Geometria(tally);
+            Ayuda.Llamar(tally, "menuBorde_Click", Ayuda.Campo<MenuItem[]>(tally, "mnuBorde")[4], EventArgs.Empty);
 
             Ayuda.Clic(tally, "MenuComEnviar_Click");
             Esperar(tally);
@@ -152,12 +161,13 @@ namespace Fiscalizador_VE.Tests
             Esperar(tally);
             Assert.Equal("136", Ayuda.Campo<string>(tally, "sPaginaAncho"));
             Assert.Equal("CARTA", Ayuda.Campo<string>(tally, "sPaginaTipo"));
+            Assert.Equal("4", Ayuda.Campo<string>(tally, "sPaginaBorde"));
             Assert.Equal(enviada, Geometria(tally));
 
             Ayuda.Clic(tally, "MenuComTestImp_Click");
             Esperar(tally);
             Assert.Equal("Impresora conectada correctamente al ", Estado(tally));
-            Assert.Contains("CARTA, 136 columnas, borde 2", Ayuda.Papel());
+            Assert.Contains("CARTA, 136 columnas, borde 4", Ayuda.Papel());
         }
 
         [Fact]
@@ -268,14 +278,13 @@ namespace Fiscalizador_VE.Tests
             try
             {
                 frmTallyPage tally = Tally(Ayuda.ImpresoraConectada());
-                Ayuda.Clic(tally, "frmMain_Load");
+                tally.Show();
                 Esperar(tally);
                 Ayuda.Clic(tally, "menuCarta136_Click");
                 Esperar(tally);
                 Ayuda.Clic(tally, "MenuEdicionDNF_Click");
                 List<string> pagina = Geometria(tally);
-                Ayuda.Llamar(tally, "frmMain_FormClosing", null, null);
-                Ayuda.Llamar(tally, "frmMain_FormClosing_1", null, null);
+                tally.Close();
                 Assert.Equal("_CARTA_136", Plantilla());
                 Assert.False(Ayuda.Campo<Tfhka>(tally, "tfTally").StatusPort);
 

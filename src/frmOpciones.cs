@@ -14,6 +14,10 @@ namespace Fiscalizador_VE
         private static readonly int[] TIPOS = { 0, 32, 64, 96, 224 };
         private static readonly string[] FUENTES = { "Arial", "Microsoft Sans Serif", "Times New Roman", "OCR A Extended", "Century" };
         private static readonly int[] JUSTIFICACIONES = { 0, 18, 20, 22 };
+        /// <summary>
+        /// TITULO, FECHA, TOT_BI, TOT_ITBM y PAGO (IDs de frmTallyPage), que van siempre divididos.
+        /// </summary>
+        private static readonly int[] DIVIDIDOS = { 3, 4, 17, 18, 20 };
         private static readonly ContentAlignment[] ALINEACIONES = { ContentAlignment.MiddleLeft, ContentAlignment.MiddleCenter, ContentAlignment.MiddleCenter, ContentAlignment.MiddleRight };
         private Button btn;
 
@@ -36,18 +40,19 @@ namespace Fiscalizador_VE
                 chkNegrita.Checked = (efecto & 1) == 1;
                 cbxTipoLetra.SelectedIndex = Array.IndexOf(TIPOS, efecto & 224);
                 cbxJustificacion.SelectedIndex = Array.IndexOf(JUSTIFICACIONES, efecto & 22);
+                cbxJustificacion.Enabled = Array.IndexOf(DIVIDIDOS, ((int[])btn.Tag)[1]) < 0;
             }
         }
 
         /// <summary>
         /// Escribe el efecto elegido en el campo y lo dibuja como lo hace CargarArchivo. Un tipo o
-        /// una justificación sin opción en la lista se conserva.
+        /// una justificación sin opción en la lista o fija se conserva.
         /// </summary>
         private void btnAceptar_Click(object sender, EventArgs e)
         {
             int[] tag = (int[])btn.Tag;
             int tipo = cbxTipoLetra.SelectedIndex < 0 ? tag[0] & 224 : TIPOS[cbxTipoLetra.SelectedIndex];
-            int justifica = cbxJustificacion.SelectedIndex < 0 ? tag[0] & 22 : JUSTIFICACIONES[cbxJustificacion.SelectedIndex];
+            int justifica = cbxJustificacion.SelectedIndex < 0 || !cbxJustificacion.Enabled ? tag[0] & 22 : JUSTIFICACIONES[cbxJustificacion.SelectedIndex];
             tag[0] = (tag[0] & ~(1 | 224 | 22)) | (chkNegrita.Checked ? 1 : 0) | tipo | justifica;
             btn.Tag = tag;
 

@@ -1055,8 +1055,10 @@ namespace Fiscalizador_VE
                 if (resp)
                 {
                     lblStatus.Text = "Impresora conectada correctamente al " + sPuerto;
-                    // error_Ventas changes only here, from the no-sales check.
+                    // error_Ventas changes only here, from the no-sales check, which opens the logo
+                    // dialog once it passes.
                     error_Ventas = false;
+                    new frmLogoTally(tfTally).ShowDialog();
                 }
                 else
                 {
@@ -1301,10 +1303,8 @@ namespace Fiscalizador_VE
         private void MenuEdicionCodigoPLU_Click(object sender, EventArgs e)
         {
             MenuEdicionCodigoPLU.Checked = !MenuEdicionCodigoPLU.Checked;
-            // Indexing the panel by field ID holds only in the invoice view, where the panel holds
-            // IDs 0 to 21 in order.
-            Button btnTitPLU = (Button)pnPagina.Controls[_TIT_CODIGO];
-            Button btnPLU = (Button)pnPagina.Controls[_CODIGO];
+            Button btnTitPLU = ListButton[_TIT_CODIGO];
+            Button btnPLU = ListButton[_CODIGO];
             if (MenuEdicionCodigoPLU.Checked)
             {
                 btnTitPLU.Width = _TIT_SUBTOTAL;
@@ -1323,8 +1323,8 @@ namespace Fiscalizador_VE
         private void MenuEdicionTasaPLU_Click(object sender, EventArgs e)
         {
             MenuEdicionTasaPLU.Checked = !MenuEdicionTasaPLU.Checked;
-            Button btnTitPLU = (Button)pnPagina.Controls[_TIT_TASA];
-            Button btnPLU = (Button)pnPagina.Controls[_TASA];
+            Button btnTitPLU = ListButton[_TIT_TASA];
+            Button btnPLU = ListButton[_TASA];
             if (MenuEdicionTasaPLU.Checked)
             {
                 btnTitPLU.Width = _TIT_SUBTOTAL;
@@ -1398,11 +1398,6 @@ namespace Fiscalizador_VE
         private void toolStripButton1_Click_1(object sender, EventArgs e)
         {
             background_Iniciar(_VERIFICAR_NO_VENTAS);
-            if (!error_Ventas)
-            {
-                frmLogoTally frmLogo = new frmLogoTally(tfTally);
-                frmLogo.ShowDialog();
-            }
         }
         
         private void frmMain_FormClosing_1(object sender, FormClosingEventArgs e)

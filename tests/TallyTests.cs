@@ -194,19 +194,30 @@ namespace Fiscalizador_VE.Tests
         [Fact]
         public void LogoSoloSinOperacionesPendientes()
         {
-            Ayuda.ImpresoraNueva("PENDIENTES=0,2,0");
+            Ayuda.ImpresoraNueva();
             frmTallyPage tally = Tally(Ayuda.ImpresoraConectada());
             Cargar(tally, 0);
-            Ayuda.Clic(tally, "toolStripButton1_Click_1");
-            Esperar(tally);
-            Assert.StartsWith("Existen operaciones en la memoria de trabajo.", Estado(tally));
-            Assert.Empty(Ayuda.ConDialogos(() => Ayuda.Clic(tally, "toolStripButton1_Click_1")));
-            Esperar(tally);
+            Action clic = () => { Ayuda.Clic(tally, "toolStripButton1_Click_1"); Esperar(tally); };
+            Assert.Equal(new[] { "frmLogoTally" }, Ayuda.ConDialogos(clic, f => f.Close()));
 
-            Ayuda.ImpresoraNueva();
-            Ayuda.Clic(tally, "toolStripButton1_Click_1");
-            Esperar(tally);
-            Assert.Equal(new[] { "frmLogoTally" }, Ayuda.ConDialogos(() => Ayuda.Clic(tally, "toolStripButton1_Click_1"), f => f.Close()));
+            Ayuda.ImpresoraNueva("PENDIENTES=0,2,0");
+            Assert.Empty(Ayuda.ConDialogos(clic));
+            Assert.StartsWith("Existen operaciones en la memoria de trabajo.", Estado(tally));
+        }
+
+        [Fact]
+        public void ColumnasOpcionalesEnLaVistaNoFiscal()
+        {
+            frmTallyPage tally = Tally(new Tfhka());
+            Cargar(tally, 0);
+            Ayuda.Clic(tally, "MenuEdicionDNF_Click");
+            Ayuda.Clic(tally, "MenuEdicionCodigoPLU_Click");
+            Ayuda.Clic(tally, "MenuEdicionTasaPLU_Click");
+            Ayuda.Clic(tally, "MenuEdicionFactura_Click");
+            List<Button> c = Campos(tally);
+            Assert.Equal(new[] { 0, 0, 0, 0 }, new[] { c[6].Width, c[12].Width, c[8].Width, c[14].Width });
+            Assert.Equal(c[5].Right, c[7].Left);
+            Assert.Equal(c[7].Right, c[9].Left);
         }
 
         [Fact]
@@ -252,8 +263,8 @@ namespace Fiscalizador_VE.Tests
             Assert.Equal(Color.Black, c[2].ForeColor);
             Assert.Equal(ContentAlignment.MiddleRight, c[2].TextAlign);
 
-            ((int[])c[4].Tag)[0] = 1 | 20;            // FECHA centred: the click makes it divided
-            elegir(c[4], false, 4, -1);
+            ((int[])c[4].Tag)[0] = 1 | 20;            // FECHA centred: the click makes it divided, and it stays so
+            elegir(c[4], false, 4, 3);
             Assert.Equal(1, mostrada);
             Assert.Equal(224 | 18, ((int[])c[4].Tag)[0]);
             Assert.Equal(Color.Blue, c[4].ForeColor);

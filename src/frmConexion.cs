@@ -54,8 +54,8 @@ namespace Fiscalizador_VE
                 this.pictureBox2.Visible = false;
                 this.pictureBox3.Visible = false;
                 this.timer1.Start();
-                // With no selection this throws, and the catch still shows the animation; the
-                // timer was already started above.
+                // With no selection this throws, and the catch stops the timer and shows the
+                // error image instead of opening a port.
                 this.Puerto = this.cbPuertos.SelectedItem.ToString();
                 frmMainForm.auxPuerto = this.Puerto;
                 this.mainWindow.UpdateTab();
@@ -66,8 +66,9 @@ namespace Fiscalizador_VE
             }
             catch
             {
-                this.pictureBox1.Visible = true;
-                this.pictureBox1.Refresh();
+                this.timer1.Stop();
+                this.pictureBox2.Visible = true;
+                this.pictureBox2.Refresh();
             }
         }
 

@@ -171,7 +171,7 @@ namespace Fiscalizador_VE
         private frmOpciones frmOp = new frmOpciones();
         private Tfhka tfTally;
         /// <summary>
-        /// Starts true, so the logo dialog stays closed until a no-sales check succeeds.
+        /// Result of the last no-sales check: false when it passed.
         /// </summary>
         bool error_Ventas = true;
         bool btnChange = false;
@@ -192,17 +192,14 @@ namespace Fiscalizador_VE
         string Plantilla;
         /// <summary>
         /// Creates the data folder and requires all four templates before any fallback can need
-        /// them; VerificarPlantilla exits the application if one is missing.
+        /// them; VerificarPlantilla exits the application if one is missing, and the load stops.
         /// </summary>
         private void frmMain_Load(object sender, System.EventArgs e)
         {
             sArchivo = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + "\\TFHKA\\TallyPageStup\\";
             Directory.CreateDirectory(sArchivo);
 
-            VerificarPlantilla(0);
-            VerificarPlantilla(1);
-            VerificarPlantilla(2);
-            VerificarPlantilla(4);
+            if (!VerificarPlantilla(0) | !VerificarPlantilla(1) | !VerificarPlantilla(2) | !VerificarPlantilla(4)) return;
 
             sPuerto = tfTally.ComPort;
             sArchivo = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + "\\TFHKA\\TallyPageStup\\temp.dat";
@@ -524,7 +521,7 @@ namespace Fiscalizador_VE
 
                 // The border submenu is rebuilt with fresh items on every load, so the Click
                 // handler is attached again each time.
-                resp = false;
+                if (!background.IsBusy) resp = false;
                 this.menuEdicionBorde.MenuItems.Clear();
                 for (int i = 0; i < 6; i++)
                 {
@@ -545,6 +542,7 @@ namespace Fiscalizador_VE
                 dibuja_titulo();
 
                 int i1 = 0;
+                foreach (Button btnViejo in ListButton) { btnViejo.Dispose(); btnViejo.Font.Dispose(); }
                 ListButton.Clear();
                 foreach (string sLine in arrText)
                 {
@@ -614,6 +612,12 @@ namespace Fiscalizador_VE
                         btnTemp.MouseLeave += new System.EventHandler(this.btn_MouseLeave);
                         btnTemp.MouseClick += new System.Windows.Forms.MouseEventHandler(this.btn_MouseClick);
                         ListButton.Add(btnTemp);
+
+                        // The menu checks follow the stored widths before any adjustment widens
+                        // a hidden field.
+                        if (tag[_ID] == _LOGO) MenuEdicionLogo.Checked = btnTemp.Width != 0;
+                        if (tag[_ID] == _TIT_CODIGO) MenuEdicionCodigoPLU.Checked = btnTemp.Width != 0;
+                        if (tag[_ID] == _TIT_TASA) MenuEdicionTasaPLU.Checked = btnTemp.Width != 0;
                     }
                 }
             }
@@ -644,7 +648,7 @@ namespace Fiscalizador_VE
             else NombreArchivo += "\\carta_80.dat";
             return NombreArchivo;
         }
-        private void VerificarPlantilla(int tipoDefault)
+        private bool VerificarPlantilla(int tipoDefault)
         {
             sArchivo = NombrePlantilla(tipoDefault);
             if (!File.Exists(sArchivo))
@@ -652,7 +656,9 @@ namespace Fiscalizador_VE
                 MessageBox.Show("No existe la plantilla " + tipoDefault.ToString(), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Application.Exit();
                 this.Close();
+                return false;
             }
+            return true;
         }
 
         /// <summary>
@@ -847,9 +853,9 @@ namespace Fiscalizador_VE
         private void frmMain_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Keeps the current layout in temp.dat, which frmMain_Load reopens, then closes the
-            // printer link.
+            // printer link. A load stopped by a missing template leaves no layout to keep.
             sArchivo = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + "\\TFHKA\\TallyPageStup\\temp.dat";
-            GuardarArchivo(sArchivo);
+            if (ListButton.Count > 0) GuardarArchivo(sArchivo);
             tfTally.CloseFpCtrl();
         }
         /// <summary>
@@ -870,6 +876,8 @@ namespace Fiscalizador_VE
         private void background_DoWork(object sender, DoWorkEventArgs e)
         {
             resp = false;
+            StreamWriter objWriter = null;
+            StreamReader objReader = null;
             try
             {
                 resp = false;
@@ -962,7 +970,7 @@ namespace Fiscalizador_VE
                     string sFontAncho = "80";
                     // Builds lectura.txt in the same layout as GuardarArchivo, for CargarArchivo
                     // to load on success.
-                    StreamWriter objWriter = new StreamWriter(sFileLectura);
+                    objWriter = new StreamWriter(sFileLectura);
                     sOuput = "TallyPageSetup";
                     objWriter.WriteLine(sOuput);
                     objWriter.WriteLine(sPuerto);
@@ -993,7 +1001,7 @@ namespace Fiscalizador_VE
                         else sFile = NombrePlantilla(4);
                     }
 
-                    StreamReader objReader = new StreamReader(sFile);
+                    objReader = new StreamReader(sFile);
 
                     // Skips the five header lines of the matching template.
                     sLine = objReader.ReadLine();
@@ -1029,6 +1037,9 @@ namespace Fiscalizador_VE
             }
             catch (Exception)
             {
+                resp = false;
+                if (objReader != null) objReader.Close();
+                if (objWriter != null) objWriter.Close();
                 return;
             }
         }
@@ -1124,7 +1135,7 @@ namespace Fiscalizador_VE
         /// </summary>
         private void MenuComEnviar_Click(object sender, System.EventArgs e)
         {
-            resp = false;
+            if (!background.IsBusy) resp = false;
 
             string sVistaTemp = sVista;
             sVista = "FACTURA";
@@ -1139,7 +1150,7 @@ namespace Fiscalizador_VE
 
         private void MenuComTestImp_Click(object sender, System.EventArgs e)
         {
-            resp = false;
+            if (!background.IsBusy) resp = false;
             background_Iniciar(_TEST_IMP);
         }
 
@@ -1285,7 +1296,7 @@ namespace Fiscalizador_VE
 
         private void MenuComRecibir_Click(object sender, System.EventArgs e)
         {
-            resp = false;
+            if (!background.IsBusy) resp = false;
             background_Iniciar(_LEER_CAJAS);
         }
 
@@ -1340,14 +1351,8 @@ namespace Fiscalizador_VE
 
         private void toolStripButton1_Click(object sender, EventArgs e)
         {
-            // The check runs asynchronously, so error_Ventas here still holds the result of the
-            // previous completed check.
+            // The logo dialog opens once this check passes, in background_RunWorkerCompleted.
             background_Iniciar(_VERIFICAR_NO_VENTAS);
-            if (!error_Ventas)
-            {
-                frmLogoTally frmLogo = new frmLogoTally(tfTally);
-                frmLogo.ShowDialog();
-            }
         }
 
         private void toolEnviar_Click_1(object sender, EventArgs e)

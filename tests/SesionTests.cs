@@ -11,9 +11,9 @@ namespace Fiscalizador_VE.Tests
         {
             var sesion = new FrmSession();
             // RIFHasAValidCheckDigit answers true when the RIF fails.
-            foreach (string valido in new[] { "V123456781", "E123456788", "J312345675", "C312345675", "G200000015", "P123456785", "V123456730", "V123456790" })
+            foreach (string valido in new[] { "V123456781", "E123456788", "J312345675", "C312345675", "G200000015", "P123456780", "V123456730", "V123456790" })
                 Assert.False(sesion.RIFHasAValidCheckDigit(valido), valido);
-            foreach (string invalido in new[] { "V123456782", "V12A456781", "V" })
+            foreach (string invalido in new[] { "V123456782", "P123456785", "V12A456781", "V" })
                 Assert.True(sesion.RIFHasAValidCheckDigit(invalido), invalido);
             Assert.True(sesion.HasFormatsRif("V123456781"));
             Assert.False(sesion.HasFormatsRif("X123456781"));

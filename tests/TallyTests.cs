@@ -97,6 +97,18 @@ namespace Fiscalizador_VE.Tests
             Assert.Equal("80", Ayuda.Campo<string>(tally, "sPaginaAncho"));
             Assert.Equal("CARTA", Ayuda.Campo<string>(tally, "sPaginaTipo"));
             File.Delete(danado);
+
+            // A page saved with the logo and the tax column hidden opens with them hidden.
+            Ayuda.Clic(tally, "MenuEdicionLogo_Click");
+            Ayuda.Clic(tally, "MenuEdicionTasaPLU_Click");
+            string oculto = Path.GetTempFileName();
+            Ayuda.Llamar(tally, "GuardarArchivo", oculto);
+            Ayuda.Clic(tally, "MenuEdicionLogo_Click");
+            Ayuda.Clic(tally, "MenuEdicionTasaPLU_Click");
+            Ayuda.Llamar(tally, "CargarArchivo", oculto, true, 0);
+            Esperar(tally);
+            Assert.Equal(new[] { 0, 0, 0 }, new[] { Campos(tally)[0].Width, Campos(tally)[8].Width, Campos(tally)[14].Width });
+            File.Delete(oculto);
         }
 
         [Fact]
@@ -168,6 +180,11 @@ namespace Fiscalizador_VE.Tests
             Esperar(tally);
             Assert.Equal("Impresora conectada correctamente al ", Estado(tally));
             Assert.Contains("CARTA, 136 columnas, borde 4", Ayuda.Papel());
+
+            // A field reply cut short is a failed reading, and nothing is loaded.
+            Ayuda.ImpresoraNueva("CAMPO05=000,012");
+            Assert.Empty(Ayuda.ConDialogos(() => { Ayuda.Clic(tally, "MenuComRecibir_Click"); Esperar(tally); }));
+            Assert.Equal("Error al leer valores", Estado(tally));
         }
 
         [Fact]

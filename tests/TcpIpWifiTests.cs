@@ -80,7 +80,11 @@ namespace Fiscalizador_VE.Tests
             principal.tf.OpenFpCtrl(Ayuda.Puerto);
             var vistos = Ayuda.ConDialogos(() => Ayuda.Clic(principal, "btnWifi_Click"), f =>
             {
-                f.Controls.Find("textBox4", true)[0].Text = "00A0C9";
+                Control mac = f.Controls.Find("textBox4", true)[0];
+                mac.Text = "00A0C9";
+                mac.Focus();
+                f.SelectNextControl(mac, true, true, true, true);   // Tab to the button: nothing is checked yet
+                Application.DoEvents();
                 Ayuda.Clic(f, "btn_actualizar_red_Click");
                 f.Controls.Find("textBox4", true)[0].Text = " ";
                 Ayuda.Clic(f, "btn_actualizar_red_Click");

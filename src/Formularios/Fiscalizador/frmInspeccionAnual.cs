@@ -208,6 +208,7 @@ namespace Fiscalizador_VE.Formularios.Fiscalizador
                 {
                     MessageBox.Show("Se ha producido un error de comunicación con la Impresora.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     this.Cursor = Cursors.Default;
+                    return;
                 }
 
                 #region "Cambios de comportamiento del Fiscalizador"
@@ -656,6 +657,7 @@ namespace Fiscalizador_VE.Formularios.Fiscalizador
                 {
                     MessageBox.Show("Se ha producido un error de comunicación con la Impresora.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     this.Cursor = Cursors.Default;
+                    return;
                 }
 
                 #region "Cambios de comportamiento del Fiscalizador"

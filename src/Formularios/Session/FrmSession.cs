@@ -227,7 +227,11 @@ namespace Fiscalizador_VE.Formularios.Session
                         coeficienteTipoRIF = 1;
                         break;
 
-                    // Any other letter, including 'P' from the drop-down, weighs 0 in the sum.
+                    case 'P':
+                        coeficienteTipoRIF = 4;
+                        break;
+
+                    // Any other letter weighs 0 in the sum.
                     default:
                         coeficienteTipoRIF = 0;
                         break;

@@ -116,13 +116,11 @@ namespace Fiscalizador_VE.Formularios.Tcp_Ip
                         debug = (debugMode) ? 1 : 0;
                         comboBoxModo.SelectedIndex = debug;
 
-                        // _serverDebug is only ever set to true here, so once raised it stays true
-                        // for the life of the form.
-                        _serverDebug = debugMode || _serverDebug;
+                        _serverDebug = debugMode;
                     }
                     catch (System.Exception)
                     {
-                        _serverDebug = debugMode || _serverDebug;
+                        _serverDebug = debugMode;
                         comboBoxModo.SelectedIndex = debug;
                     }
 
@@ -242,12 +240,17 @@ namespace Fiscalizador_VE.Formularios.Tcp_Ip
                     MessageBox.Show("Se ha configurado mal el archivo de conexión TCP/IP.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     ((TfhkaCommon)frmMainForm.tf).CloseFpCtrl();
                     frmMainForm.CrearArchivoServidorTcp(string.Empty, string.Empty, string.Empty);
+                    _serverActivated = false;
                     MsgEstatus(false);
                     radioButtonActivo.Checked = false;
                 }
             }
             catch
             {
+                MessageBox.Show("Se ha configurado mal el archivo de conexión TCP/IP.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                frmMainForm.CrearArchivoServidorTcp(string.Empty, string.Empty, string.Empty);
+                _serverActivated = false;
+                MsgEstatus(false);
                 return;
             }
             finally

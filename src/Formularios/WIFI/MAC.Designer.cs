@@ -60,7 +60,6 @@ namespace Fiscalizador_VE.Formularios.WIFI
             this.btn_actualizar_red.Text = "Aceptar";
             this.btn_actualizar_red.UseVisualStyleBackColor = false;
             this.btn_actualizar_red.Click += new System.EventHandler(this.btn_actualizar_red_Click);
-            this.btn_actualizar_red.Enter += new System.EventHandler(this.btn_actualizar_red_Click);
             // 
             // label1
             // 

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Diagnostics;
 using Fiscalizador_VE.Formularios.Session;
 using System.Threading;
-using System.Reflection;
 
 namespace Fiscalizador_VE
 {
@@ -43,12 +42,6 @@ namespace Fiscalizador_VE
         static void ManejadorDeErroresGraves (object sender, UnhandledExceptionEventArgs args)
         {
             System.Exception e = (System.Exception)args.ExceptionObject;
-            System.Reflection.MethodBase metodo = e.TargetSite;
-            string nombreFuncion;
-            if (metodo == null)
-                nombreFuncion = null;
-            else
-                nombreFuncion = metodo.Name;
 
             // Shows the dialog over the most recently opened form, or with no owner if no form is
             // open.
@@ -58,8 +51,7 @@ namespace Fiscalizador_VE
             // Logging must end before Kill, because Kill stops the process at once and runs no
             // further cleanup.
             Logger.LogEnd ();
-            Process myProc = Process.GetCurrentProcess();
-            myProc.Kill ();
+            Process.GetCurrentProcess().Kill ();
         }
     }
 }

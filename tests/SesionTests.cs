@@ -10,11 +10,10 @@ namespace Fiscalizador_VE.Tests
         public void ReglasDelRif()
         {
             var sesion = new FrmSession();
-            // RIFHasAValidCheckDigit answers true when the RIF fails.
             foreach (string valido in new[] { "V123456781", "E123456788", "J312345675", "C312345675", "G200000015", "P123456780", "V123456730", "V123456790" })
-                Assert.False(sesion.RIFHasAValidCheckDigit(valido), valido);
+                Assert.False(sesion.RIFHasAnInvalidCheckDigit(valido), valido);
             foreach (string invalido in new[] { "V123456782", "P123456785", "V12A456781", "V" })
-                Assert.True(sesion.RIFHasAValidCheckDigit(invalido), invalido);
+                Assert.True(sesion.RIFHasAnInvalidCheckDigit(invalido), invalido);
             Assert.True(sesion.HasFormatsRif("V123456781"));
             Assert.False(sesion.HasFormatsRif("X123456781"));
             Assert.False(sesion.HasFormatsRif("V12345678"));

@@ -21,7 +21,7 @@ namespace Fiscalizador_VE.Formularios.Session
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.button1 = new System.Windows.Forms.Button();
             this.buttonVer = new System.Windows.Forms.Button();
-            this.btnProcesarArchivoLotes = new System.Windows.Forms.Button();
+            this.btnIniciarSesion = new System.Windows.Forms.Button();
             this.tbxRifTecnico = new System.Windows.Forms.TextBox();
             this.label3 = new System.Windows.Forms.Label();
             this.label16 = new System.Windows.Forms.Label();
@@ -39,7 +39,7 @@ namespace Fiscalizador_VE.Formularios.Session
             // 
             this.groupBox1.Controls.Add(this.button1);
             this.groupBox1.Controls.Add(this.buttonVer);
-            this.groupBox1.Controls.Add(this.btnProcesarArchivoLotes);
+            this.groupBox1.Controls.Add(this.btnIniciarSesion);
             this.groupBox1.Controls.Add(this.tbxRifTecnico);
             this.groupBox1.Controls.Add(this.label3);
             this.groupBox1.Controls.Add(this.label16);
@@ -84,21 +84,21 @@ namespace Fiscalizador_VE.Formularios.Session
             this.buttonVer.UseVisualStyleBackColor = true;
             this.buttonVer.MouseClick += new System.Windows.Forms.MouseEventHandler(this.buttonVer_MouseClick);
             // 
-            // btnProcesarArchivoLotes
+            // btnIniciarSesion
             // 
-            this.btnProcesarArchivoLotes.BackColor = System.Drawing.Color.LightBlue;
-            this.btnProcesarArchivoLotes.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.btnProcesarArchivoLotes.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.btnProcesarArchivoLotes.FlatAppearance.BorderColor = System.Drawing.Color.LightSlateGray;
-            this.btnProcesarArchivoLotes.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnProcesarArchivoLotes.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnProcesarArchivoLotes.Location = new System.Drawing.Point(16, 137);
-            this.btnProcesarArchivoLotes.Name = "btnProcesarArchivoLotes";
-            this.btnProcesarArchivoLotes.Size = new System.Drawing.Size(112, 25);
-            this.btnProcesarArchivoLotes.TabIndex = 93;
-            this.btnProcesarArchivoLotes.Text = "Iniciar Sesión";
-            this.btnProcesarArchivoLotes.UseVisualStyleBackColor = false;
-            this.btnProcesarArchivoLotes.Click += new System.EventHandler(this.btnProcesarArchivoLotes_Click);
+            this.btnIniciarSesion.BackColor = System.Drawing.Color.LightBlue;
+            this.btnIniciarSesion.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnIniciarSesion.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.btnIniciarSesion.FlatAppearance.BorderColor = System.Drawing.Color.LightSlateGray;
+            this.btnIniciarSesion.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnIniciarSesion.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnIniciarSesion.Location = new System.Drawing.Point(16, 137);
+            this.btnIniciarSesion.Name = "btnIniciarSesion";
+            this.btnIniciarSesion.Size = new System.Drawing.Size(112, 25);
+            this.btnIniciarSesion.TabIndex = 93;
+            this.btnIniciarSesion.Text = "Iniciar Sesión";
+            this.btnIniciarSesion.UseVisualStyleBackColor = false;
+            this.btnIniciarSesion.Click += new System.EventHandler(this.btnIniciarSesion_Click);
             // 
             // tbxRifTecnico
             // 
@@ -221,7 +221,7 @@ namespace Fiscalizador_VE.Formularios.Session
             // 
             // FrmSession
             // 
-            this.AcceptButton = this.btnProcesarArchivoLotes;
+            this.AcceptButton = this.btnIniciarSesion;
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
@@ -256,7 +256,7 @@ namespace Fiscalizador_VE.Formularios.Session
         private System.Windows.Forms.TextBox tbxUsuario;
         private System.Windows.Forms.Label label15;
         private System.Windows.Forms.TextBox tbxPassword;
-        private System.Windows.Forms.Button btnProcesarArchivoLotes;
+        private System.Windows.Forms.Button btnIniciarSesion;
         private System.Windows.Forms.Button buttonVer;
         private System.Windows.Forms.Button button1;
         private System.Windows.Forms.CheckBox checkBoxPrivacity;

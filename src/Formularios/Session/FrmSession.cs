@@ -31,11 +31,11 @@ namespace Fiscalizador_VE.Formularios.Session
         private string userNamePc = "";
         private string Manufacturer = "";
         private string product = "";
-        private string BaseBoard = "";
+        private string BoardSerial = "";
         private string verFiscalizador = "";
 
         private string BuildNumber = "";
-        private string Manufacturer1 = "";
+        private string OSManufacturer = "";
         private string SerialNumber = "";
         private string Version = "";
 
@@ -93,7 +93,7 @@ namespace Fiscalizador_VE.Formularios.Session
                 // Runs before the format check, so a non-digit body is caught here through the
                 // parse failure and gets the same message. RIF[0] exists because the letter box
                 // was checked as non-empty.
-                if (RIFHasAValidCheckDigit(rifTecnico))
+                if (RIFHasAnInvalidCheckDigit(rifTecnico))
                 {
                     Mensaje_error("El RIF es invalido");
                     Cursor = Cursors.Default;
@@ -118,28 +118,28 @@ namespace Fiscalizador_VE.Formularios.Session
                     return;
                 }
 
-                String data2 = "";
+                String respuesta = "";
                 // Fills infoPcPro or infoPcTest to match tipo_ws, so it must run before the call
                 // that sends that object.
                 InfPc();
                 if (tipo_ws == 1)
                 {
-                    data2 = fwsWsProLogin.IsAValidExtranetUser(infoPcPro, StringEncrypText(rifTecnico), StringEncrypText(userTecnico), StringEncrypText(passTec));
+                    respuesta = fwsWsProLogin.IsAValidExtranetUser(infoPcPro, StringEncrypText(rifTecnico), StringEncrypText(userTecnico), StringEncrypText(passTec));
                 }
                 else
                 {
-                    data2 = fwsWstestLogin.IsAValidExtranetUser(infoPcTest, StringEncrypText(rifTecnico), StringEncrypText(userTecnico), StringEncrypText(passTec));
+                    respuesta = fwsWstestLogin.IsAValidExtranetUser(infoPcTest, StringEncrypText(rifTecnico), StringEncrypText(userTecnico), StringEncrypText(passTec));
                 }
 
                 // Empty fields are dropped, so indexes count only non-empty fields. Field 0 equal
                 // to "1" means success; field 2 holds the distributor info on success or the
                 // message otherwise.
-                string[] respue2 = data2.Split(separador, StringSplitOptions.RemoveEmptyEntries);
+                string[] campos = respuesta.Split(separador, StringSplitOptions.RemoveEmptyEntries);
 
-                if (respue2[0] == "1")
+                if (campos[0] == "1")
                 {                   
 
-                    infoDistAuto = respue2[2].ToString();
+                    infoDistAuto = campos[2];
                     this.Hide();
 
                     frmMainForm form = new frmMainForm(this);
@@ -155,7 +155,7 @@ namespace Fiscalizador_VE.Formularios.Session
 
                     // Turns literal backslash-r-backslash-n sequences from the service into real
                     // line breaks.
-                    Mensaje_error(respue2[2].Replace(@"\r\n", "\r\n"));
+                    Mensaje_error(campos[2].Replace(@"\r\n", "\r\n"));
                     Cursor = Cursors.Default;
                 }
 
@@ -199,7 +199,7 @@ namespace Fiscalizador_VE.Formularios.Session
         /// sum is 1*4+1*3+2*2+3*7+4*6+5*5+6*4+7*3+8*2 = 142, and 142 % 11 = 10, so 11 - 10 = 1,
         /// which matches the last digit.
         /// </summary>
-        internal bool RIFHasAValidCheckDigit(String RIF)
+        internal bool RIFHasAnInvalidCheckDigit(String RIF)
         {
             try
             {
@@ -241,8 +241,8 @@ namespace Fiscalizador_VE.Formularios.Session
                 // exactly eight here. A body too long for int makes the parse throw, which reports
                 // the RIF as invalid.
                 int contenidoRIF = int.Parse(RIF.Substring(1, (RIF.Length - 2)));
-                int[] perViAux = { 4, 3, 2, 7, 6, 5, 4, 3, 2 };
-                int[] contRif = { coeficienteTipoRIF,
+                int[] pesos = { 4, 3, 2, 7, 6, 5, 4, 3, 2 };
+                int[] digitosRif = { coeficienteTipoRIF,
                                         contenidoRIF/10000000,
                                         ((contenidoRIF%10000000)/1000000),
                                         ((contenidoRIF%1000000)/100000),
@@ -251,11 +251,11 @@ namespace Fiscalizador_VE.Formularios.Session
                                         ((contenidoRIF%1000)/100),
                                         ((contenidoRIF%100)/10),
                                         (contenidoRIF%10) };
-                int contador = 0;
-                for (int i = 0; i < perViAux.Length; i++)
-                    contador += perViAux[i] * contRif[i];
+                int suma = 0;
+                for (int i = 0; i < pesos.Length; i++)
+                    suma += pesos[i] * digitosRif[i];
                 // Remainders 0 and 1 give 11 and 10, and both map to check digit 0.
-                int compararDigitoVerificador = (11 - (contador % 11));
+                int compararDigitoVerificador = (11 - (suma % 11));
                 if (compararDigitoVerificador > 9)
                     compararDigitoVerificador = 0;
 
@@ -282,8 +282,8 @@ namespace Fiscalizador_VE.Formularios.Session
         {
             try
             {
-                pcName = Environment.MachineName.ToString();
-                userNamePc = Environment.UserName.ToString();
+                pcName = Environment.MachineName;
+                userNamePc = Environment.UserName;
                 versionOs = Environment.OSVersion.ToString();
 
                 ManagementObjectSearcher baseboard = new ManagementObjectSearcher("Select * From Win32_BaseBoard");
@@ -294,7 +294,7 @@ namespace Fiscalizador_VE.Formularios.Session
                 {
                     Manufacturer = queryObj["Manufacturer"].ToString();
                     product = queryObj["product"].ToString();
-                    BaseBoard = queryObj["SerialNumber"].ToString();
+                    BoardSerial = queryObj["SerialNumber"].ToString();
                 }
 
                 ManagementObjectSearcher osob = new ManagementObjectSearcher("Select * From Win32_OperatingSystem");
@@ -302,7 +302,7 @@ namespace Fiscalizador_VE.Formularios.Session
                 {
 
                     BuildNumber = Obj["BuildNumber"].ToString();
-                    Manufacturer1 = Obj["Manufacturer"].ToString();
+                    OSManufacturer = Obj["Manufacturer"].ToString();
                     // Name is the form's own Name property, as no field of that name is declared.
                     // The WMI Name holds several '|'-separated parts, and only the first is sent
                     // as OSType.
@@ -328,9 +328,9 @@ namespace Fiscalizador_VE.Formularios.Session
                     infoPcPro.FiscalizerVersion = StringEncrypText(StringConvert(verFiscalizador));
                     infoPcPro.Manufacturer = StringEncrypText(StringConvert(Manufacturer));
                     infoPcPro.Product = StringEncrypText(StringConvert(product));
-                    infoPcPro.BoardSerial = StringEncrypText(StringConvert(BaseBoard));
+                    infoPcPro.BoardSerial = StringEncrypText(StringConvert(BoardSerial));
                     infoPcPro.Compilation = StringEncrypText(StringConvert(BuildNumber));
-                    infoPcPro.OSManufacturer = StringEncrypText(StringConvert(Manufacturer1));
+                    infoPcPro.OSManufacturer = StringEncrypText(StringConvert(OSManufacturer));
                     // Throws when Name has no '|', which lands in the catch and sends the values
                     // unshortened.
                     infoPcPro.OSType = StringEncrypText(StringConvert(Name.Substring(0, Name.IndexOf('|'))));
@@ -345,9 +345,9 @@ namespace Fiscalizador_VE.Formularios.Session
                     infoPcTest.FiscalizerVersion = StringEncrypText(StringConvert(verFiscalizador));
                     infoPcTest.Manufacturer = StringEncrypText(StringConvert(Manufacturer));
                     infoPcTest.Product = StringEncrypText(StringConvert(product));
-                    infoPcTest.BoardSerial = StringEncrypText(StringConvert(BaseBoard));
+                    infoPcTest.BoardSerial = StringEncrypText(StringConvert(BoardSerial));
                     infoPcTest.Compilation = StringEncrypText(StringConvert(BuildNumber));
-                    infoPcTest.OSManufacturer = StringEncrypText(StringConvert(Manufacturer1));
+                    infoPcTest.OSManufacturer = StringEncrypText(StringConvert(OSManufacturer));
                     infoPcTest.OSType = StringEncrypText(StringConvert(Name.Substring(0, Name.IndexOf('|'))));
                     infoPcTest.OSLicence = StringEncrypText(StringConvert(SerialNumber));
                     infoPcTest.OSSerial = StringEncrypText(StringConvert(Version));
@@ -367,9 +367,9 @@ namespace Fiscalizador_VE.Formularios.Session
                     infoPcPro.FiscalizerVersion = StringEncrypText(verFiscalizador);
                     infoPcPro.Manufacturer = StringEncrypText(Manufacturer);
                     infoPcPro.Product = StringEncrypText(product);
-                    infoPcPro.BoardSerial = StringEncrypText(BaseBoard);
+                    infoPcPro.BoardSerial = StringEncrypText(BoardSerial);
                     infoPcPro.Compilation = StringEncrypText(BuildNumber);
-                    infoPcPro.OSManufacturer = StringEncrypText(Manufacturer1);
+                    infoPcPro.OSManufacturer = StringEncrypText(OSManufacturer);
                     infoPcPro.OSType = StringEncrypText(Name);
                     infoPcPro.OSLicence = StringEncrypText(SerialNumber);
                     infoPcPro.OSSerial = StringEncrypText(Version);
@@ -382,9 +382,9 @@ namespace Fiscalizador_VE.Formularios.Session
                     infoPcTest.FiscalizerVersion = StringEncrypText(verFiscalizador);
                     infoPcTest.Manufacturer = StringEncrypText(Manufacturer);
                     infoPcTest.Product = StringEncrypText(product);
-                    infoPcTest.BoardSerial = StringEncrypText(BaseBoard);
+                    infoPcTest.BoardSerial = StringEncrypText(BoardSerial);
                     infoPcTest.Compilation = StringEncrypText(BuildNumber);
-                    infoPcTest.OSManufacturer = StringEncrypText(Manufacturer1);
+                    infoPcTest.OSManufacturer = StringEncrypText(OSManufacturer);
                     infoPcTest.OSType = StringEncrypText(Name);
                     infoPcTest.OSLicence = StringEncrypText(SerialNumber);
                     infoPcTest.OSSerial = StringEncrypText(Version);
@@ -405,7 +405,7 @@ namespace Fiscalizador_VE.Formularios.Session
         #endregion
 
         #region Eventos de Controles de la Interfaz
-        private void btnProcesarArchivoLotes_Click(object sender, EventArgs e)
+        private void btnIniciarSesion_Click(object sender, EventArgs e)
         {
             SessionInit();
         }

@@ -117,7 +117,7 @@ namespace Fiscalizador_VE.Formularios.Fiscalizador
                 SendCmdRetryAttemptsInitial = myTf.SendCmdRetryAttempts;
                 myTf.SendCmdRetryAttempts = 1;
 
-                if (myTf.CheckFPrinter().Equals(true))
+                if (myTf.CheckFPrinter())
                 {
                     S1Response = myTf.GetS1PrinterData();
 
@@ -193,7 +193,7 @@ namespace Fiscalizador_VE.Formularios.Fiscalizador
             this.Cursor = Cursors.WaitCursor;
             try
             {
-                string[] separator = { "||" }, newarray;
+                string[] separator = { "||" }, campos;
                 string response = string.Empty;
                 bool status = true;
 
@@ -332,12 +332,12 @@ namespace Fiscalizador_VE.Formularios.Fiscalizador
                     }
 
                     //Evaluacion de la respuesta del Security Extranet:
-                    newarray = response.Split(separator, StringSplitOptions.RemoveEmptyEntries);
+                    campos = response.Split(separator, StringSplitOptions.RemoveEmptyEntries);
 
-                    if (newarray[0].Equals("1"))//EXITO
+                    if (campos[0].Equals("1"))//EXITO
                     {
                         string messageStr;
-                        string fechaVencimiento = newarray[2].ToString();
+                        string fechaVencimiento = campos[2];
 
                         if (objData.Operacion.Equals("2"))
                         {
@@ -377,7 +377,7 @@ namespace Fiscalizador_VE.Formularios.Fiscalizador
                     }
                     else //Registro Fallido
                     {
-                        MessageBox.Show(newarray[2].Replace("\\r\\n", "\r\n"), "Error.", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show(campos[2].Replace("\\r\\n", "\r\n"), "Error.", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         this.Cursor = Cursors.Default;
                     }
                 }
@@ -434,11 +434,11 @@ namespace Fiscalizador_VE.Formularios.Fiscalizador
             }
         }
 
-        private int ValidarCampo(object camp, bool typeTextBox, int Length = 0, Operators operators = Operators.Default)
+        private int ValidarCampo(object campo, bool typeTextBox, int Length = 0, Operators operators = Operators.Default)
         {
             if (typeTextBox)
             {
-                var textBox = (TextBox)camp; //Text Box
+                var textBox = (TextBox)campo; //Text Box
                 switch (operators)
                 {  //igual a
                     case Operators.Equal:
@@ -565,7 +565,7 @@ namespace Fiscalizador_VE.Formularios.Fiscalizador
             }
             else
             {
-                var comboBox = (ComboBox)camp; // Combo Box
+                var comboBox = (ComboBox)campo; // Combo Box
                 if (comboBox.SelectedIndex > 0)
                 {
                     errorProvider1.SetError(comboBox, string.Empty);
@@ -673,21 +673,21 @@ namespace Fiscalizador_VE.Formularios.Fiscalizador
                 #region "View Model"
 
                 OperationData objData = new OperationData();
-                objData.Operacion = comboBoxOperacion.Text.ToString();
+                objData.Operacion = comboBoxOperacion.Text;
                 objData.UserTecnico = Father.infTecnico.User_tecnico;
                 objData.RifTecnico = Father.infTecnico.Rif_tecnico;
                 objData.PassTecnico = Father.infTecnico.Password_tecnico;
                 objData.RifClienteFinal = S1Response.RIF.Replace("-", "").Trim().ToUpper();
                 objData.RegisteredMachineNumber = S1Response.RegisteredMachineNumber.Trim().ToUpper();
-                objData.TypMachine = comboBoxTipoEquipo.Text.ToString();
-                objData.StateId = comboBox_locationsState.Text.ToString();
+                objData.TypMachine = comboBoxTipoEquipo.Text;
+                objData.StateId = comboBox_locationsState.Text;
                 objData.PrefixModelMachine = S1Response.RegisteredMachineNumber.Trim().ToUpper().Substring(0, 3); //Tomado del S1
-                objData.TaxLabelStatusId = comboBox_taxLabelStatus.Text.ToString();
+                objData.TaxLabelStatusId = comboBox_taxLabelStatus.Text;
                 objData.ControlBookStatus = comboBoxControlBookStatus.Text.ToUpper();
                 objData.LastRepostZTransmittedSpecified = textBoxLastRepostZTransmitted.Text;
-                objData.TaxPrecinctStatusId = comboBox_taxPrecintStatus.Text.ToString();
+                objData.TaxPrecinctStatusId = comboBox_taxPrecintStatus.Text;
                 objData.TaxPrecinctNumber = tbxTaxPrecinctNumber.Text.Trim().PadLeft(7, '0');
-                objData.PrintQualityId = comboBox_printQuality.Text.ToString();
+                objData.PrintQualityId = comboBox_printQuality.Text;
                 objData.BatteryStatus = comboBox_batteryStatus.Text.Trim();
                 objData.CurrentPrinterDateTime = S1Response.CurrentPrinterDateTime.ToString("yyyy-MM-dd HH:mm:ss");//Vencimiento en Fecha de Impresora fiscal
                 objData.DailyClosureCounter = S1Response.DailyClosureCounter.ToString();

@@ -58,8 +58,8 @@ namespace Fiscalizador_VE.Tests
             {
                 if (f is MAC)
                 {
-                    f.Controls.Find("textBox4", true)[0].Text = "00A0C9147D3E";
-                    Ayuda.Clic(f, "btn_actualizar_red_Click");
+                    f.Controls.Find("textBoxMac", true)[0].Text = "00A0C9147D3E";
+                    Ayuda.Clic(f, "btn_aceptar_Click");
                 }
                 else
                 {
@@ -80,14 +80,14 @@ namespace Fiscalizador_VE.Tests
             principal.tf.OpenFpCtrl(Ayuda.Puerto);
             var vistos = Ayuda.ConDialogos(() => Ayuda.Clic(principal, "btnWifi_Click"), f =>
             {
-                Control mac = f.Controls.Find("textBox4", true)[0];
+                Control mac = f.Controls.Find("textBoxMac", true)[0];
                 mac.Text = "00A0C9";
                 mac.Focus();
                 f.SelectNextControl(mac, true, true, true, true);   // Tab to the button: nothing is checked yet
                 Application.DoEvents();
-                Ayuda.Clic(f, "btn_actualizar_red_Click");
-                f.Controls.Find("textBox4", true)[0].Text = " ";
-                Ayuda.Clic(f, "btn_actualizar_red_Click");
+                Ayuda.Clic(f, "btn_aceptar_Click");
+                f.Controls.Find("textBoxMac", true)[0].Text = " ";
+                Ayuda.Clic(f, "btn_aceptar_Click");
                 f.Close();
             });
             Assert.Equal(new[] { "MAC", "La dirección MAC debe tener 12 caracteres.", "La dirección MAC no puede estar vacia." }, vistos);

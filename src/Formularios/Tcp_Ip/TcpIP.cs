@@ -10,7 +10,7 @@ namespace Fiscalizador_VE.Formularios.Tcp_Ip
 {
     public partial class TcpIP : Form
     {
-        private readonly frmMainForm frmMainForm;
+        private readonly frmMainForm father;
         private int _serverPort;
         public bool _serverDebug, _serverActivated;
         /// <summary>
@@ -23,10 +23,10 @@ namespace Fiscalizador_VE.Formularios.Tcp_Ip
         public TcpIP(frmMainForm father)
         {
             InitializeComponent();
-            // Runs before frmMainForm is assigned; this works only because the read touches no
+            // Runs before father is assigned; this works only because the read touches no
             // member of the parent form.
             LeerArchivoServidorTcp();
-            frmMainForm = father;
+            this.father = father;
         }
         
         /// <summary>
@@ -126,7 +126,7 @@ namespace Fiscalizador_VE.Formularios.Tcp_Ip
 
                     // Active needs both a parsed address and a non-zero port; if either is
                     // missing, the status shows inactive.
-                    if (!string.IsNullOrEmpty(_serverAddress) && !_serverPort.Equals(0))
+                    if (!string.IsNullOrEmpty(_serverAddress) && _serverPort != 0)
                     { 
                         _serverActivated = true;
                         MsgEstatus(_serverActivated);
@@ -216,11 +216,11 @@ namespace Fiscalizador_VE.Formularios.Tcp_Ip
 
                 // The file is written before the open test; if the open fails, the else branch
                 // rewrites it with empty values so the untested settings do not remain.
-                bool creo = frmMainForm.CrearArchivoServidorTcp(debugMode, textBoxAdressIp.Text, textBoxPuerto.Text);
+                bool creado = father.CrearArchivoServidorTcp(debugMode, textBoxAdressIp.Text, textBoxPuerto.Text);
 
-                if (((TfhkaCommon)frmMainForm.tf).OpenFpCtrl("COM99"))
+                if (((TfhkaCommon)father.tf).OpenFpCtrl("COM99"))
                 {
-                    if (creo)
+                    if (creado)
                     {
                         MessageBox.Show("Activación de TCP/IP Exitosa.", "Información", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         // Rereading the file refreshes the fields and status icons from what was
@@ -233,13 +233,13 @@ namespace Fiscalizador_VE.Formularios.Tcp_Ip
                         LeerArchivoServidorTcp();
                         radioButtonActivo.Checked = false;
                     }
-                    ((TfhkaCommon)frmMainForm.tf).CloseFpCtrl();
+                    ((TfhkaCommon)father.tf).CloseFpCtrl();
                 }
                 else
                 {
                     MessageBox.Show("Se ha configurado mal el archivo de conexión TCP/IP.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    ((TfhkaCommon)frmMainForm.tf).CloseFpCtrl();
-                    frmMainForm.CrearArchivoServidorTcp(string.Empty, string.Empty, string.Empty);
+                    ((TfhkaCommon)father.tf).CloseFpCtrl();
+                    father.CrearArchivoServidorTcp(string.Empty, string.Empty, string.Empty);
                     _serverActivated = false;
                     MsgEstatus(false);
                     radioButtonActivo.Checked = false;
@@ -248,7 +248,7 @@ namespace Fiscalizador_VE.Formularios.Tcp_Ip
             catch
             {
                 MessageBox.Show("Se ha configurado mal el archivo de conexión TCP/IP.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                frmMainForm.CrearArchivoServidorTcp(string.Empty, string.Empty, string.Empty);
+                father.CrearArchivoServidorTcp(string.Empty, string.Empty, string.Empty);
                 _serverActivated = false;
                 MsgEstatus(false);
                 return;
@@ -271,7 +271,7 @@ namespace Fiscalizador_VE.Formularios.Tcp_Ip
 
                 // Deactivation is stored as empty values; the following reread then finds no valid
                 // address and shows inactive.
-                if (frmMainForm.CrearArchivoServidorTcp(string.Empty, string.Empty, string.Empty))
+                if (father.CrearArchivoServidorTcp(string.Empty, string.Empty, string.Empty))
                 {
                     MessageBox.Show("Desactivación de TCP/IP Exitosa.", "Información", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     LeerArchivoServidorTcp();

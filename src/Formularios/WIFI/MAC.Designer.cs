@@ -16,50 +16,50 @@ namespace Fiscalizador_VE.Formularios.WIFI
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MAC));
-            this.textBox4 = new System.Windows.Forms.TextBox();
-            this.lbl_Dir_apn = new System.Windows.Forms.Label();
-            this.btn_actualizar_red = new System.Windows.Forms.Button();
+            this.textBoxMac = new System.Windows.Forms.TextBox();
+            this.lbl_Dir_mac = new System.Windows.Forms.Label();
+            this.btn_aceptar = new System.Windows.Forms.Button();
             this.label1 = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 
-            // textBox4
+            // textBoxMac
             // 
-            this.textBox4.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
-            this.textBox4.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
-            this.textBox4.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
-            this.textBox4.Location = new System.Drawing.Point(136, 13);
-            this.textBox4.MaxLength = 12;
-            this.textBox4.Name = "textBox4";
-            this.textBox4.Size = new System.Drawing.Size(162, 25);
-            this.textBox4.TabIndex = 40;
-            this.textBox4.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.textBoxMac.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.textBoxMac.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold);
+            this.textBoxMac.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.textBoxMac.Location = new System.Drawing.Point(136, 13);
+            this.textBoxMac.MaxLength = 12;
+            this.textBoxMac.Name = "textBoxMac";
+            this.textBoxMac.Size = new System.Drawing.Size(162, 25);
+            this.textBoxMac.TabIndex = 40;
+            this.textBoxMac.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             // 
-            // lbl_Dir_apn
+            // lbl_Dir_mac
             // 
-            this.lbl_Dir_apn.AutoSize = true;
-            this.lbl_Dir_apn.Font = new System.Drawing.Font("Microsoft YaHei UI", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lbl_Dir_apn.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.lbl_Dir_apn.Location = new System.Drawing.Point(8, 17);
-            this.lbl_Dir_apn.Name = "lbl_Dir_apn";
-            this.lbl_Dir_apn.Size = new System.Drawing.Size(122, 17);
-            this.lbl_Dir_apn.TabIndex = 41;
-            this.lbl_Dir_apn.Text = "MAC Dispositivo:";
+            this.lbl_Dir_mac.AutoSize = true;
+            this.lbl_Dir_mac.Font = new System.Drawing.Font("Microsoft YaHei UI", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lbl_Dir_mac.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.lbl_Dir_mac.Location = new System.Drawing.Point(8, 17);
+            this.lbl_Dir_mac.Name = "lbl_Dir_mac";
+            this.lbl_Dir_mac.Size = new System.Drawing.Size(122, 17);
+            this.lbl_Dir_mac.TabIndex = 41;
+            this.lbl_Dir_mac.Text = "MAC Dispositivo:";
             // 
-            // btn_actualizar_red
+            // btn_aceptar
             // 
-            this.btn_actualizar_red.BackColor = System.Drawing.Color.LightBlue;
-            this.btn_actualizar_red.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.btn_actualizar_red.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.btn_actualizar_red.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btn_actualizar_red.Font = new System.Drawing.Font("Arial Narrow", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btn_actualizar_red.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
-            this.btn_actualizar_red.Location = new System.Drawing.Point(304, 13);
-            this.btn_actualizar_red.Name = "btn_actualizar_red";
-            this.btn_actualizar_red.Size = new System.Drawing.Size(62, 25);
-            this.btn_actualizar_red.TabIndex = 44;
-            this.btn_actualizar_red.Text = "Aceptar";
-            this.btn_actualizar_red.UseVisualStyleBackColor = false;
-            this.btn_actualizar_red.Click += new System.EventHandler(this.btn_actualizar_red_Click);
+            this.btn_aceptar.BackColor = System.Drawing.Color.LightBlue;
+            this.btn_aceptar.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btn_aceptar.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.btn_aceptar.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btn_aceptar.Font = new System.Drawing.Font("Arial Narrow", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btn_aceptar.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.btn_aceptar.Location = new System.Drawing.Point(304, 13);
+            this.btn_aceptar.Name = "btn_aceptar";
+            this.btn_aceptar.Size = new System.Drawing.Size(62, 25);
+            this.btn_aceptar.TabIndex = 44;
+            this.btn_aceptar.Text = "Aceptar";
+            this.btn_aceptar.UseVisualStyleBackColor = false;
+            this.btn_aceptar.Click += new System.EventHandler(this.btn_aceptar_Click);
             // 
             // label1
             // 
@@ -77,9 +77,9 @@ namespace Fiscalizador_VE.Formularios.WIFI
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(380, 76);
             this.Controls.Add(this.label1);
-            this.Controls.Add(this.btn_actualizar_red);
-            this.Controls.Add(this.lbl_Dir_apn);
-            this.Controls.Add(this.textBox4);
+            this.Controls.Add(this.btn_aceptar);
+            this.Controls.Add(this.lbl_Dir_mac);
+            this.Controls.Add(this.textBoxMac);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MaximizeBox = false;
@@ -88,14 +88,14 @@ namespace Fiscalizador_VE.Formularios.WIFI
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "MAC";
             this.Load += new System.EventHandler(this.MAC_Load);
-            this.Enter += new System.EventHandler(this.btn_actualizar_red_Click);
+            this.Enter += new System.EventHandler(this.btn_aceptar_Click);
             this.ResumeLayout(false);
             this.PerformLayout();
         }
 
-        private System.Windows.Forms.TextBox textBox4;
-        internal System.Windows.Forms.Label lbl_Dir_apn;
-        private System.Windows.Forms.Button btn_actualizar_red;
+        private System.Windows.Forms.TextBox textBoxMac;
+        internal System.Windows.Forms.Label lbl_Dir_mac;
+        private System.Windows.Forms.Button btn_aceptar;
         private System.Windows.Forms.Label label1;
     }
 }

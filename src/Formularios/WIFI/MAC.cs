@@ -25,11 +25,11 @@ namespace Fiscalizador_VE.Formularios.WIFI
             set => MAC_wifi = value;
         }
 
-        private void btn_actualizar_red_Click(object sender, EventArgs e)
+        private void btn_aceptar_Click(object sender, EventArgs e)
         {
             try
             {
-                if (Vacio(textBox4.Text))
+                if (Vacio(textBoxMac.Text))
                 {
                     Mensaje_error("La dirección MAC no puede estar vacia.");
                     Cursor = Cursors.Default;
@@ -38,7 +38,7 @@ namespace Fiscalizador_VE.Formularios.WIFI
 
                 // True means the length is wrong. The text box already caps input at 12 and
                 // upper-cases it, so only short entries fail here.
-                if (lengthMAC(textBox4.Text))
+                if (lengthMAC(textBoxMac.Text))
                 {
                     Mensaje_error("La dirección MAC debe tener 12 caracteres.");
                     Cursor = Cursors.Default;
@@ -94,7 +94,7 @@ namespace Fiscalizador_VE.Formularios.WIFI
 
         public string MAC_WIFI()
         {
-            MAC_wifi = textBox4.Text;
+            MAC_wifi = textBoxMac.Text;
             return MAC_wifi;
         }
         private void MAC_Load(object sender, EventArgs e)

@@ -21,9 +21,9 @@ namespace Fiscalizador_VE
         private GroupBox groupBox1;
         private Label label1;
         public frmMainForm mainWindow;
-        private PictureBox pictureBox1;
-        private PictureBox pictureBox2;
-        private PictureBox pictureBox3;
+        private PictureBox pbConectando;
+        private PictureBox pbError;
+        private PictureBox pbOk;
         public TfhkaNet.IF.SVPrinterData printerInfo;
         private Tfhka tf;
         private Timer timer1;
@@ -51,8 +51,8 @@ namespace Fiscalizador_VE
             {
                 this.bOpen = true;
                 this.contador = 0;
-                this.pictureBox2.Visible = false;
-                this.pictureBox3.Visible = false;
+                this.pbError.Visible = false;
+                this.pbOk.Visible = false;
                 this.timer1.Start();
                 // With no selection this throws, and the catch stops the timer and shows the
                 // error image instead of opening a port.
@@ -61,14 +61,14 @@ namespace Fiscalizador_VE
                 this.mainWindow.UpdateTab();
                 // Any current control is closed here; the tick reopens on the chosen port.
                 this.Tf.CloseFpCtrl();
-                this.pictureBox1.Visible = true;
-                this.pictureBox1.Refresh();
+                this.pbConectando.Visible = true;
+                this.pbConectando.Refresh();
             }
             catch
             {
                 this.timer1.Stop();
-                this.pictureBox2.Visible = true;
-                this.pictureBox2.Refresh();
+                this.pbError.Visible = true;
+                this.pbError.Refresh();
             }
         }
 
@@ -85,7 +85,7 @@ namespace Fiscalizador_VE
             }
             this.timer1.Stop();
             this.contador = 0;
-            this.pictureBox1.Visible = false;
+            this.pbConectando.Visible = false;
             try
             {
                 bool ok;
@@ -98,7 +98,7 @@ namespace Fiscalizador_VE
                     this.Tf.CloseFpCtrl();
                     ok = true;
                 }
-                PictureBox result = ok ? this.pictureBox3 : this.pictureBox2;
+                PictureBox result = ok ? this.pbOk : this.pbError;
                 result.Visible = true;
                 // Both result images go to the same point, so OK and error appear in one spot.
                 result.Location = new Point(188, 73);
@@ -106,9 +106,9 @@ namespace Fiscalizador_VE
             }
             catch
             {
-                this.pictureBox2.Visible = true;
-                this.pictureBox2.Location = new Point(188, 73);
-                this.pictureBox2.Refresh();
+                this.pbError.Visible = true;
+                this.pbError.Location = new Point(188, 73);
+                this.pbError.Refresh();
                 this.timer1.Stop();
             }
             finally
@@ -128,7 +128,7 @@ namespace Fiscalizador_VE
             {
                 this.btnConectar.Enabled = true;
                 // Ordinal string sort, so "COM10" lists before "COM2".
-                Array.Sort<string>(portNames);
+                Array.Sort(portNames);
                 this.cbPuertos.Items.AddRange(portNames);
                 // Selects the port saved in settings; with no match nothing is selected.
                 for (int i = 0; i <= (this.cbPuertos.Items.Count - 1); i++)
@@ -189,38 +189,38 @@ namespace Fiscalizador_VE
             this.groupBox1 = new GroupBox();
             this.cbPuertos = new ComboBox();
             this.timer1 = new Timer(this.components);
-            this.pictureBox3 = new PictureBox();
-            this.pictureBox2 = new PictureBox();
-            this.pictureBox1 = new PictureBox();
+            this.pbOk = new PictureBox();
+            this.pbError = new PictureBox();
+            this.pbConectando = new PictureBox();
             this.btnCerrar = new Button();
             this.groupBox1.SuspendLayout();
-            ((ISupportInitialize) this.pictureBox3).BeginInit();
-            ((ISupportInitialize) this.pictureBox2).BeginInit();
-            ((ISupportInitialize) this.pictureBox1).BeginInit();
+            ((ISupportInitialize) this.pbOk).BeginInit();
+            ((ISupportInitialize) this.pbError).BeginInit();
+            ((ISupportInitialize) this.pbConectando).BeginInit();
             base.SuspendLayout();
             this.btnConectar.BackColor = Color.LightBlue;
             this.btnConectar.FlatAppearance.BorderColor = Color.LightSlateGray;
             this.btnConectar.FlatStyle = FlatStyle.Flat;
             this.btnConectar.Font = new Font("Microsoft Sans Serif", 12f, FontStyle.Bold | FontStyle.Italic, GraphicsUnit.Point, 0);
-            this.btnConectar.Location = new Point(0x21, 0x49);
+            this.btnConectar.Location = new Point(33, 73);
             this.btnConectar.Name = "btnConectar";
-            this.btnConectar.Size = new Size(0x7b, 30);
+            this.btnConectar.Size = new Size(123, 30);
             this.btnConectar.TabIndex = 0;
             this.btnConectar.Text = "Conectar";
             this.btnConectar.UseVisualStyleBackColor = false;
             this.btnConectar.Click += new EventHandler(this.btnConectar_Click);
             this.label1.AutoSize = true;
             this.label1.Font = new Font("Microsoft Sans Serif", 14.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
-            this.label1.Location = new Point(11, 0x15);
+            this.label1.Location = new Point(11, 21);
             this.label1.Name = "label1";
-            this.label1.Size = new Size(0x53, 0x18);
+            this.label1.Size = new Size(83, 24);
             this.label1.TabIndex = 1;
             this.label1.Text = "Puerto :";
             this.groupBox1.Controls.Add(this.cbPuertos);
             this.groupBox1.Controls.Add(this.label1);
-            this.groupBox1.Location = new Point(0x21, 3);
+            this.groupBox1.Location = new Point(33, 3);
             this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Size = new Size(0xe1, 0x40);
+            this.groupBox1.Size = new Size(225, 64);
             this.groupBox1.TabIndex = 3;
             this.groupBox1.TabStop = false;
             this.cbPuertos.BackColor = SystemColors.InactiveBorder;
@@ -228,44 +228,44 @@ namespace Fiscalizador_VE
             this.cbPuertos.Font = new Font("Microsoft Sans Serif", 14.25f);
             this.cbPuertos.FormattingEnabled = true;
             this.cbPuertos.ImeMode = ImeMode.NoControl;
-            this.cbPuertos.Location = new Point(0x74, 0x12);
+            this.cbPuertos.Location = new Point(116, 18);
             this.cbPuertos.Name = "cbPuertos";
-            this.cbPuertos.Size = new Size(90, 0x20);
+            this.cbPuertos.Size = new Size(90, 32);
             this.cbPuertos.TabIndex = 4;
-            this.timer1.Interval = 0x3e8;
+            this.timer1.Interval = 1000;
             this.timer1.Tick += new EventHandler(this.timer1_Tick);
-            this.pictureBox3.BackgroundImage = Fiscalizador_VE.Properties.Resources.CONECCION_OK;
-            this.pictureBox3.BackgroundImageLayout = ImageLayout.Stretch;
-            this.pictureBox3.Location = new Point(0xc3, 0x49);
-            this.pictureBox3.Name = "pictureBox3";
-            this.pictureBox3.Size = new Size(0x41, 0x3e);
-            this.pictureBox3.TabIndex = 6;
-            this.pictureBox3.TabStop = false;
-            this.pictureBox3.Visible = false;
-            this.pictureBox2.BackgroundImage = Fiscalizador_VE.Properties.Resources.CONECCION_ERROR;
-            this.pictureBox2.BackgroundImageLayout = ImageLayout.Stretch;
-            this.pictureBox2.Location = new Point(0xbc, 0x49);
-            this.pictureBox2.Name = "pictureBox2";
-            this.pictureBox2.Size = new Size(0x41, 0x3e);
-            this.pictureBox2.TabIndex = 5;
-            this.pictureBox2.TabStop = false;
-            this.pictureBox2.Visible = false;
-            this.pictureBox1.BackgroundImageLayout = ImageLayout.Stretch;
-            this.pictureBox1.Image = Fiscalizador_VE.Properties.Resources.CONECTANDO_GIF;
-            this.pictureBox1.InitialImage = null;
-            this.pictureBox1.Location = new Point(0xa9, 0x49);
-            this.pictureBox1.Name = "pictureBox1";
-            this.pictureBox1.Size = new Size(0x74, 0x3e);
-            this.pictureBox1.TabIndex = 4;
-            this.pictureBox1.TabStop = false;
-            this.pictureBox1.Visible = false;
+            this.pbOk.BackgroundImage = Fiscalizador_VE.Properties.Resources.CONECCION_OK;
+            this.pbOk.BackgroundImageLayout = ImageLayout.Stretch;
+            this.pbOk.Location = new Point(195, 73);
+            this.pbOk.Name = "pbOk";
+            this.pbOk.Size = new Size(65, 62);
+            this.pbOk.TabIndex = 6;
+            this.pbOk.TabStop = false;
+            this.pbOk.Visible = false;
+            this.pbError.BackgroundImage = Fiscalizador_VE.Properties.Resources.CONECCION_ERROR;
+            this.pbError.BackgroundImageLayout = ImageLayout.Stretch;
+            this.pbError.Location = new Point(188, 73);
+            this.pbError.Name = "pbError";
+            this.pbError.Size = new Size(65, 62);
+            this.pbError.TabIndex = 5;
+            this.pbError.TabStop = false;
+            this.pbError.Visible = false;
+            this.pbConectando.BackgroundImageLayout = ImageLayout.Stretch;
+            this.pbConectando.Image = Fiscalizador_VE.Properties.Resources.CONECTANDO_GIF;
+            this.pbConectando.InitialImage = null;
+            this.pbConectando.Location = new Point(169, 73);
+            this.pbConectando.Name = "pbConectando";
+            this.pbConectando.Size = new Size(116, 62);
+            this.pbConectando.TabIndex = 4;
+            this.pbConectando.TabStop = false;
+            this.pbConectando.Visible = false;
             this.btnCerrar.BackColor = Color.LightBlue;
             this.btnCerrar.FlatAppearance.BorderColor = Color.LightSlateGray;
             this.btnCerrar.FlatStyle = FlatStyle.Flat;
             this.btnCerrar.Font = new Font("Microsoft Sans Serif", 12f, FontStyle.Bold | FontStyle.Italic, GraphicsUnit.Point, 0);
-            this.btnCerrar.Location = new Point(0x21, 0x69);
+            this.btnCerrar.Location = new Point(33, 105);
             this.btnCerrar.Name = "btnCerrar";
-            this.btnCerrar.Size = new Size(0x7b, 30);
+            this.btnCerrar.Size = new Size(123, 30);
             this.btnCerrar.TabIndex = 7;
             this.btnCerrar.Text = "Desconectar";
             this.btnCerrar.UseVisualStyleBackColor = false;
@@ -274,11 +274,11 @@ namespace Fiscalizador_VE
             base.AutoScaleMode = AutoScaleMode.Font;
             base.AutoSizeMode = AutoSizeMode.GrowAndShrink;
             this.BackColor = Color.White;
-            base.ClientSize = new Size(0x126, 0x8f);
+            base.ClientSize = new Size(294, 143);
             base.Controls.Add(this.btnCerrar);
-            base.Controls.Add(this.pictureBox3);
-            base.Controls.Add(this.pictureBox2);
-            base.Controls.Add(this.pictureBox1);
+            base.Controls.Add(this.pbOk);
+            base.Controls.Add(this.pbError);
+            base.Controls.Add(this.pbConectando);
             base.Controls.Add(this.groupBox1);
             base.Controls.Add(this.btnConectar);
             base.FormBorderStyle = FormBorderStyle.FixedToolWindow;
@@ -294,9 +294,9 @@ namespace Fiscalizador_VE
             base.Load += new EventHandler(this.conexion_Load);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
-            ((ISupportInitialize) this.pictureBox3).EndInit();
-            ((ISupportInitialize) this.pictureBox2).EndInit();
-            ((ISupportInitialize) this.pictureBox1).EndInit();
+            ((ISupportInitialize) this.pbOk).EndInit();
+            ((ISupportInitialize) this.pbError).EndInit();
+            ((ISupportInitialize) this.pbConectando).EndInit();
             base.ResumeLayout(false);
         }
 

@@ -74,7 +74,7 @@ namespace Fiscalizador_VE
             this.toolRecibir = new System.Windows.Forms.ToolStripButton();
             this.toolEnviar = new System.Windows.Forms.ToolStripButton();
             this.toolImprimir = new System.Windows.Forms.ToolStripButton();
-            this.toolStripButton1 = new System.Windows.Forms.ToolStripButton();
+            this.toolLogo = new System.Windows.Forms.ToolStripButton();
             this.pnPagina = new System.Windows.Forms.Panel();
             this.pnStatus = new System.Windows.Forms.Panel();
             this.Bar = new System.Windows.Forms.ProgressBar();
@@ -301,7 +301,7 @@ namespace Fiscalizador_VE
             this.toolEnviar,
             this.toolImprimir,
             this.toolStripSeparator,
-            this.toolStripButton1});
+            this.toolLogo});
             this.ToolStrip.Location = new System.Drawing.Point(0, 0);
             this.ToolStrip.Name = "ToolStrip";
             this.ToolStrip.Size = new System.Drawing.Size(690, 31);
@@ -407,16 +407,16 @@ namespace Fiscalizador_VE
             this.toolImprimir.Text = "Prueba de Impresión";
             this.toolImprimir.Click += new System.EventHandler(this.toolImprimir_Click_1);
             // 
-            // toolStripButton1
+            // toolLogo
             // 
-            this.toolStripButton1.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStripButton1.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButton1.Image")));
-            this.toolStripButton1.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-            this.toolStripButton1.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStripButton1.Name = "toolStripButton1";
-            this.toolStripButton1.Size = new System.Drawing.Size(28, 28);
-            this.toolStripButton1.Text = "Logo Gráfico";
-            this.toolStripButton1.Click += new System.EventHandler(this.toolStripButton1_Click_1);
+            this.toolLogo.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolLogo.Image = ((System.Drawing.Image)(resources.GetObject("toolLogo.Image")));
+            this.toolLogo.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.toolLogo.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.toolLogo.Name = "toolLogo";
+            this.toolLogo.Size = new System.Drawing.Size(28, 28);
+            this.toolLogo.Text = "Logo Gráfico";
+            this.toolLogo.Click += new System.EventHandler(this.toolLogo_Click_1);
             // 
             // pnPagina
             // 
@@ -468,9 +468,9 @@ namespace Fiscalizador_VE
             this.Name = "frmTallyPage";
             this.ShowInTaskbar = false;
             this.Text = "Tally Page";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmMain_FormClosing_1);
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmMain_FormClosing);
-            this.Load += new System.EventHandler(this.frmMain_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmTallyPage_FormClosing_1);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmTallyPage_FormClosing);
+            this.Load += new System.EventHandler(this.frmTallyPage_Load);
             this.ToolStrip.ResumeLayout(false);
             this.ToolStrip.PerformLayout();
             this.pnStatus.ResumeLayout(false);

@@ -14,7 +14,7 @@ namespace Fiscalizador_VE
     {
         private const string sTitulo = "TFHKA - Tally Page Setup";
         private string sLine     = "";
-        private string sOuput    = "";
+        private string sOutput   = "";
         private string sArchivo;
         private string cmd;
         private string[] parm;
@@ -150,7 +150,7 @@ namespace Fiscalizador_VE
         private ToolStripButton toolEnviar;
         private ToolStripButton toolImprimir;
         private ToolStripSeparator toolStripSeparator;
-        private ToolStripButton toolStripButton1;
+        private ToolStripButton toolLogo;
 
         private ToolStrip ToolStrip;
         private Panel pnPagina;
@@ -194,12 +194,12 @@ namespace Fiscalizador_VE
         /// Creates the data folder and requires all four templates before any fallback can need
         /// them; VerificarPlantilla exits the application if one is missing, and the load stops.
         /// </summary>
-        private void frmMain_Load(object sender, System.EventArgs e)
+        private void frmTallyPage_Load(object sender, System.EventArgs e)
         {
             sArchivo = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + "\\TFHKA\\TallyPageStup\\";
             Directory.CreateDirectory(sArchivo);
 
-            if (!VerificarPlantilla(0) | !VerificarPlantilla(1) | !VerificarPlantilla(2) | !VerificarPlantilla(4)) return;
+            if (!VerificarPlantilla(_CARTA_80) | !VerificarPlantilla(_CARTA_136) | !VerificarPlantilla(_MEDIA_CARTA_80) | !VerificarPlantilla(_MEDIA_CARTA_136)) return;
 
             sPuerto = tfTally.ComPort;
             sArchivo = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + "\\TFHKA\\TallyPageStup\\temp.dat";
@@ -208,14 +208,14 @@ namespace Fiscalizador_VE
             if (!File.Exists(sArchivo))
             {
                 Plantilla = System.Configuration.ConfigurationManager.AppSettings["Plantilla"];
-                int sTemp = 0;
-                if(Plantilla == "_CARTA_80") sTemp = 0;
-                else if (Plantilla == "_CARTA_136") sTemp = 1;
-                else if (Plantilla == "_MEDIA_CARTA_80") sTemp = 2;
-                else if (Plantilla == "_MEDIA_CARTA_136") sTemp = 4;
-                CargarArchivo("", false, sTemp);
+                int iPlantilla = _CARTA_80;
+                if(Plantilla == "_CARTA_80") iPlantilla = _CARTA_80;
+                else if (Plantilla == "_CARTA_136") iPlantilla = _CARTA_136;
+                else if (Plantilla == "_MEDIA_CARTA_80") iPlantilla = _MEDIA_CARTA_80;
+                else if (Plantilla == "_MEDIA_CARTA_136") iPlantilla = _MEDIA_CARTA_136;
+                CargarArchivo("", false, iPlantilla);
             }
-            else CargarArchivo(sArchivo, false, 0);
+            else CargarArchivo(sArchivo, false, _CARTA_80);
         }
 
         #region funciones_botones
@@ -280,10 +280,8 @@ namespace Fiscalizador_VE
             // The previous call locked MinimumSize and MaximumSize to the old form size, so both
             // are widened first. Otherwise the new Width and Height below would be clamped to the
             // old size.
-            Size s = new Size(2000, 2000);
-            Size m = new Size(2, 2);
-            this.MaximumSize = s;
-            this.MinimumSize = m;
+            this.MaximumSize = new Size(2000, 2000);
+            this.MinimumSize = new Size(2, 2);
 
             pnPagina.Left   = 0;
             pnPagina.Width  = iAncho;
@@ -317,15 +315,14 @@ namespace Fiscalizador_VE
 
         private void dibuja_titulo()
         {
-            this.Text = "TFHKA - Tally Page Setup - [" + sPuerto + "] - [" + sVista + "]";
+            this.Text = sTitulo + " - [" + sPuerto + "] - [" + sVista + "]";
         }
 
         private void btn_MouseClick(object sender, MouseEventArgs e)
         {
-            int[] data = new int[10];
             int tipo;
             Button btn = (Button)sender;
-            data = (int[])btn.Tag;
+            int[] data = (int[])btn.Tag;
             tipo = data[_ID];
 
             // The sheet buttons take no options and return before their EFECTO is touched.
@@ -342,7 +339,7 @@ namespace Fiscalizador_VE
             // btnChange is set by a resize drag and cleared on MouseEnter, so the click that ends
             // a drag does not open the dialog.
             if (btnChange || data[_EFECTO] == FONT_NO_EFECTOS) return;
-            frmOp.Btn = (Button)sender;
+            frmOp.Btn = btn;
             frmOp.ShowDialog();
         }
 
@@ -383,10 +380,9 @@ namespace Fiscalizador_VE
 
         private void btn_MouseMove(object sender, MouseEventArgs e)
         {
-            int[] data = new int[10];
             int d, iAncho, iAlto;
             Button btnMove = (Button)sender;
-            data = (int[])btnMove.Tag;
+            int[] data = (int[])btnMove.Tag;
             Button btnTalla = new Button();
 
             // Within 5 px of the right edge the cursor offers a width resize, and within 5 px of
@@ -625,7 +621,7 @@ namespace Fiscalizador_VE
             {
                 // Any parse error reloads carta_80.dat. That template must parse cleanly, since a
                 // failure here comes back through this path.
-                CargarArchivo("", false, 0);
+                CargarArchivo("", false, _CARTA_80);
             }
 
             // Sizes are snapped and links applied before the page is drawn; every load then
@@ -642,9 +638,9 @@ namespace Fiscalizador_VE
         public string NombrePlantilla(int tipoDefault)
         {
             string NombreArchivo = Application.StartupPath;
-            if (tipoDefault == 2) NombreArchivo += "\\media_carta_80.dat";
-            else if (tipoDefault == 4) NombreArchivo += "\\media_carta_136.dat";
-            else if (tipoDefault == 1) NombreArchivo += "\\carta_136.dat";
+            if (tipoDefault == _MEDIA_CARTA_80) NombreArchivo += "\\media_carta_80.dat";
+            else if (tipoDefault == _MEDIA_CARTA_136) NombreArchivo += "\\media_carta_136.dat";
+            else if (tipoDefault == _CARTA_136) NombreArchivo += "\\carta_136.dat";
             else NombreArchivo += "\\carta_80.dat";
             return NombreArchivo;
         }
@@ -682,22 +678,21 @@ namespace Fiscalizador_VE
 
             foreach (Button btnTemp in ListButton)
             {
-                int[] tag = new int[10];
-                tag = (int[])btnTemp.Tag;
+                int[] tag = (int[])btnTemp.Tag;
                 sLine = (btnTemp.Left / iEscalaX).ToString("000") + ",";
                 sLine = sLine + (btnTemp.Top / iEscalaY).ToString("000") + ",";
                 sLine = sLine + (btnTemp.Width / iEscalaX).ToString("000") + ",";
                 sLine = sLine + (btnTemp.Height / iEscalaY).ToString("000") + ",";
-                sLine = sLine + tag[0].ToString("000") + ",";
-                sLine = sLine + tag[1].ToString("000") + ",";
-                sLine = sLine + tag[2].ToString("000") + ",";
-                sLine = sLine + tag[3].ToString("000") + ",";
-                sLine = sLine + tag[4].ToString("000") + ",";
-                sLine = sLine + tag[5].ToString("000") + ",";
-                sLine = sLine + (tag[6] / iEscalaX).ToString("000") + ",";
-                sLine = sLine + (tag[7] / iEscalaX).ToString("000") + ",";
-                sLine = sLine + (tag[8] / iEscalaY).ToString("000") + ",";
-                sLine = sLine + (tag[9] / iEscalaY).ToString("000") + ",";
+                sLine = sLine + tag[_EFECTO].ToString("000") + ",";
+                sLine = sLine + tag[_ID].ToString("000") + ",";
+                sLine = sLine + tag[_DERECHO].ToString("000") + ",";
+                sLine = sLine + tag[_FILA].ToString("000") + ",";
+                sLine = sLine + tag[_INFERIOR].ToString("000") + ",";
+                sLine = sLine + tag[_COLUMNA].ToString("000") + ",";
+                sLine = sLine + (tag[_MIN_WIDTH] / iEscalaX).ToString("000") + ",";
+                sLine = sLine + (tag[_MAX_WIDTH] / iEscalaX).ToString("000") + ",";
+                sLine = sLine + (tag[_MIN_HEIGHT] / iEscalaY).ToString("000") + ",";
+                sLine = sLine + (tag[_MAX_HEIGHT] / iEscalaY).ToString("000") + ",";
 
                 // The text is followed by the tooltip; loading reads only the text at index 14.
                 sLine = sLine + btnTemp.Text + ",";
@@ -717,11 +712,10 @@ namespace Fiscalizador_VE
         /// </summary>
         private void ajustar_botones(Button btn)
         {
-            int[] data = new int[10];
             int d, iAncho, iAlto, iAnchoTemp, iAltoTemp;
-            int[] dataTemp = new int[10];
+            int[] dataTemp;
 
-            data = (int[])btn.Tag;
+            int[] data = (int[])btn.Tag;
             iAncho = btn.Width;
             iAlto = btn.Height;
 
@@ -740,8 +734,7 @@ namespace Fiscalizador_VE
             // ListButton[_MH_FAC] is the sheet in both views. Its MAX_WIDTH is the right page
             // edge, and its Top is the bottom edge used when INFERIOR is _DLL.
             Button btnHoja = ListButton[_MH_FAC];
-            int[] dataHoja = new int[10];
-            dataHoja = (int[])btnHoja.Tag;
+            int[] dataHoja = (int[])btnHoja.Tag;
 
             if (btn.Left + iAnchoTemp > dataHoja[_MAX_WIDTH]) iAnchoTemp = dataHoja[_MAX_WIDTH] - btn.Left;
             // A _DLL right link makes the field end exactly on the page edge, even if that makes
@@ -850,10 +843,10 @@ namespace Fiscalizador_VE
             btn.Refresh();
         }
 
-        private void frmMain_FormClosing(object sender, FormClosingEventArgs e)
+        private void frmTallyPage_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Keeps the current layout in temp.dat, which frmMain_Load reopens, then closes the
-            // printer link. A load stopped by a missing template leaves no layout to keep.
+            // Keeps the current layout in temp.dat, which frmTallyPage_Load reopens, then closes
+            // the printer link. A load stopped by a missing template leaves no layout to keep.
             sArchivo = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + "\\TFHKA\\TallyPageStup\\temp.dat";
             if (ListButton.Count > 0) GuardarArchivo(sArchivo);
             tfTally.CloseFpCtrl();
@@ -929,8 +922,7 @@ namespace Fiscalizador_VE
                         int w = btnTemp.Width / iEscalaX;
                         int h = btnTemp.Height / iEscalaY;
 
-                        int[] tag = new int[10];
-                        tag = (int[])btnTemp.Tag;
+                        int[] tag = (int[])btnTemp.Tag;
                         cmd = "PQ" + tag[_ID].ToString("00") + x.ToString("000") + y.ToString("000") + w.ToString("000") + h.ToString("000");
                         cmd = cmd + tag[_EFECTO].ToString("000");
 
@@ -955,7 +947,6 @@ namespace Fiscalizador_VE
                 if (iTipo == _TEST_IMP)
                 {
                     cmd = "x";
-                    resp = false;
                     resp = tfTally.SendCmd(cmd);
                     if (!resp) return;
                 }
@@ -971,8 +962,8 @@ namespace Fiscalizador_VE
                     // Builds lectura.txt in the same layout as GuardarArchivo, for CargarArchivo
                     // to load on success.
                     objWriter = new StreamWriter(sFileLectura);
-                    sOuput = "TallyPageSetup";
-                    objWriter.WriteLine(sOuput);
+                    sOutput = "TallyPageSetup";
+                    objWriter.WriteLine(sOutput);
                     objWriter.WriteLine(sPuerto);
 
                     cmd = "S799";
@@ -987,18 +978,18 @@ namespace Fiscalizador_VE
                     if (sLine.Substring(5, 3) == "001") sFontAncho = "136";
                     else sFontAncho = "80";
                     objWriter.WriteLine(sFontAncho);
-                    sOuput = sLine.Substring(10, 1);
-                    objWriter.WriteLine(sOuput);
+                    sOutput = sLine.Substring(10, 1);
+                    objWriter.WriteLine(sOutput);
 
                     if (sFontTipo == "CARTA")
                     {
-                        if (sFontAncho == "80") sFile = NombrePlantilla(0);
-                        else sFile = NombrePlantilla(1);
+                        if (sFontAncho == "80") sFile = NombrePlantilla(_CARTA_80);
+                        else sFile = NombrePlantilla(_CARTA_136);
                     }
                     else
                     {
-                        if (sFontAncho == "80") sFile = NombrePlantilla(2);
-                        else sFile = NombrePlantilla(4);
+                        if (sFontAncho == "80") sFile = NombrePlantilla(_MEDIA_CARTA_80);
+                        else sFile = NombrePlantilla(_MEDIA_CARTA_136);
                     }
 
                     objReader = new StreamReader(sFile);
@@ -1022,12 +1013,12 @@ namespace Fiscalizador_VE
                         // Progress runs from 0 to 92 in steps of 4, then 100.
                         background.ReportProgress(iOut * 4);
                         sLine = lee_archivo_linea(sFileStatus);
-                        sOuput = sLine.Substring(2, 3) + "," + sLine.Substring(5, 3) + "," + sLine.Substring(8, 3) + "," + sLine.Substring(11, 3) + "," + sLine.Substring(14, 3);
+                        sOutput = sLine.Substring(2, 3) + "," + sLine.Substring(5, 3) + "," + sLine.Substring(8, 3) + "," + sLine.Substring(11, 3) + "," + sLine.Substring(14, 3);
 
                         sLine = objReader.ReadLine();
-                        sOuput = sOuput + sLine.Substring(19);
+                        sOutput = sOutput + sLine.Substring(19);
 
-                        objWriter.WriteLine(sOuput);
+                        objWriter.WriteLine(sOutput);
                     }
 
                     objReader.Close();
@@ -1085,7 +1076,7 @@ namespace Fiscalizador_VE
                     lblStatus.Text = "Valores leídos correctamente";
                     string sFileLectura = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + "\\TFHKA\\TallyPageStup\\lectura.txt";
                     // Loading the received layout also starts a new connection check.
-                    CargarArchivo(sFileLectura, true, 0);
+                    CargarArchivo(sFileLectura, true, _CARTA_80);
                 }
                 else
                 {
@@ -1158,10 +1149,9 @@ namespace Fiscalizador_VE
         {
             MenuEdicionLogo.Checked = !MenuEdicionLogo.Checked;
             // Panel controls are added in list order, so index 0 is the logo in either view. The
-            // value of _TIT_SUBTOTAL (10) is used as a pixel width here; ajustar_botones then
-            // snaps and clamps it.
+            // width of 10 pixels is only a start; ajustar_botones then snaps and clamps it.
             Button btnLogo = (Button)pnPagina.Controls[0];
-            if (MenuEdicionLogo.Checked) btnLogo.Width = _TIT_SUBTOTAL;
+            if (MenuEdicionLogo.Checked) btnLogo.Width = 10;
             else btnLogo.Width = 0;
             ajustar_botones(btnLogo);
         }
@@ -1195,7 +1185,7 @@ namespace Fiscalizador_VE
 
             if (DialogoAbrir.ShowDialog() == DialogResult.OK)
             {
-                CargarArchivo(DialogoAbrir.FileName, true, 0);
+                CargarArchivo(DialogoAbrir.FileName, true, _CARTA_80);
             }
         }
 
@@ -1233,27 +1223,27 @@ namespace Fiscalizador_VE
         }
         private void menuCarta80_Click(object sender, System.EventArgs e)
         {
-            CargarArchivo("", false, 0);
+            CargarArchivo("", false, _CARTA_80);
             // Plantilla is set only from these menu items and is saved on close by
-            // frmMain_FormClosing_1.
+            // frmTallyPage_FormClosing_1.
             Plantilla = "_CARTA_80";
         }
 
         private void menuCarta136_Click(object sender, System.EventArgs e)
         {
-            CargarArchivo("", false, 1);
+            CargarArchivo("", false, _CARTA_136);
             Plantilla = "_CARTA_136";
         }
 
         private void menuMediaCarta80_Click(object sender, System.EventArgs e)
         {
-            CargarArchivo("", false, 2);
+            CargarArchivo("", false, _MEDIA_CARTA_80);
             Plantilla = "_MEDIA_CARTA_80";
         }
 
         private void menuMediaCarta136_Click(object sender, System.EventArgs e)
         {
-            CargarArchivo("", false, 4);
+            CargarArchivo("", false, _MEDIA_CARTA_136);
             Plantilla = "_MEDIA_CARTA_136";
         }
         #endregion
@@ -1318,8 +1308,8 @@ namespace Fiscalizador_VE
             Button btnPLU = ListButton[_CODIGO];
             if (MenuEdicionCodigoPLU.Checked)
             {
-                btnTitPLU.Width = _TIT_SUBTOTAL;
-                btnPLU.Width = _TIT_SUBTOTAL;
+                btnTitPLU.Width = 10;
+                btnPLU.Width = 10;
             }
             else
             {
@@ -1338,8 +1328,8 @@ namespace Fiscalizador_VE
             Button btnPLU = ListButton[_TASA];
             if (MenuEdicionTasaPLU.Checked)
             {
-                btnTitPLU.Width = _TIT_SUBTOTAL;
-                btnPLU.Width = _TIT_SUBTOTAL;
+                btnTitPLU.Width = 10;
+                btnPLU.Width = 10;
             }
             else
             {
@@ -1349,7 +1339,7 @@ namespace Fiscalizador_VE
             ajustar_botones(btnTitPLU);
         }
 
-        private void toolStripButton1_Click(object sender, EventArgs e)
+        private void toolLogo_Click(object sender, EventArgs e)
         {
             // The logo dialog opens once this check passes, in background_RunWorkerCompleted.
             background_Iniciar(_VERIFICAR_NO_VENTAS);
@@ -1400,12 +1390,12 @@ namespace Fiscalizador_VE
             MenuComTestImp.PerformClick();
         }
 
-        private void toolStripButton1_Click_1(object sender, EventArgs e)
+        private void toolLogo_Click_1(object sender, EventArgs e)
         {
             background_Iniciar(_VERIFICAR_NO_VENTAS);
         }
         
-        private void frmMain_FormClosing_1(object sender, FormClosingEventArgs e)
+        private void frmTallyPage_FormClosing_1(object sender, FormClosingEventArgs e)
         {
             System.Configuration.Configuration cfg = System.Configuration.ConfigurationManager.OpenExeConfiguration(System.Configuration.ConfigurationUserLevel.None);
             // The chosen template is written back to appSettings for the next start. The

@@ -214,7 +214,7 @@ namespace Fiscalizador_VE.Tests
             Ayuda.ImpresoraNueva();
             frmTallyPage tally = Tally(Ayuda.ImpresoraConectada());
             Cargar(tally, 0);
-            Action clic = () => { Ayuda.Clic(tally, "toolStripButton1_Click_1"); Esperar(tally); };
+            Action clic = () => { Ayuda.Clic(tally, "toolLogo_Click_1"); Esperar(tally); };
             Assert.Equal(new[] { "frmLogoTally" }, Ayuda.ConDialogos(clic, f => f.Close()));
 
             Ayuda.ImpresoraNueva("PENDIENTES=0,2,0");
@@ -317,7 +317,7 @@ namespace Fiscalizador_VE.Tests
                 Assert.False(Ayuda.Campo<Tfhka>(tally, "tfTally").StatusPort);
 
                 frmTallyPage otra = Tally(new Tfhka());
-                Ayuda.Clic(otra, "frmMain_Load");
+                Ayuda.Clic(otra, "frmTallyPage_Load");
                 Esperar(otra);
                 Assert.Equal("136", Ayuda.Campo<string>(otra, "sPaginaAncho"));
                 Assert.Equal(pagina, Geometria(otra));

@@ -6,12 +6,12 @@ namespace Fiscalizador_VE.Formularios.Fiscalizador
 {
     public partial class frmExternalAppsLink : Form
     {
-        public frmExternalAppsLink(string appRefX)
+        public frmExternalAppsLink(string appRef)
         {
             InitializeComponent();
 
             // lblApp has no designer text; this is all it shows.
-            lblApp.Text = appRefX;
+            lblApp.Text = appRef;
         }
 
         private void btnAceptar_Click(object sender, EventArgs e)
